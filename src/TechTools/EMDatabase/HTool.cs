@@ -13,9 +13,9 @@ namespace EMDatabase
         {
             HCutParamtersSt = new HCutting();
             HPierceParamtersList = new List<HPiercing>();
-            HDutyCtrlPointList = new List<CtrlPoint>();
-            HPowerCtrlPointList = new List<CtrlPoint>();
-            HFrequencyCtrlPointList = new List<CtrlPoint>();
+            HDutyCtrlPointList = new List<PowerCtrlPoint>();
+            HPowerCtrlPointList = new List<PowerCtrlPoint>();
+            HFrequencyCtrlPointList = new List<PowerCtrlPoint>();
             HGrooveCuttingParamtersList = new List<HGrooveCutting>();
             nozzleInfoSt = new NozzleInfoImportExport();
         }
@@ -23,9 +23,9 @@ namespace EMDatabase
         public int nTNumber;
         public HCutting HCutParamtersSt;
         public List<HPiercing> HPierceParamtersList;
-        public List<CtrlPoint> HDutyCtrlPointList;
-        public List<CtrlPoint> HPowerCtrlPointList;
-        public List<CtrlPoint> HFrequencyCtrlPointList;
+        public List<PowerCtrlPoint> HDutyCtrlPointList;
+        public List<PowerCtrlPoint> HPowerCtrlPointList;
+        public List<PowerCtrlPoint> HFrequencyCtrlPointList;
         public List<HGrooveCutting> HGrooveCuttingParamtersList;
         public bool bCutHeadCoolEnable;
         public double dCutHeadCoolCloseDelay;

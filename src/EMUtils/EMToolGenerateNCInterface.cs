@@ -1,0 +1,7 @@
+namespace EMUtils
+{
+    //刀号生成NC的接口
+    public interface EMToolGenerateNCInterface
+    {
+    }
+}
